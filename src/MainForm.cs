@@ -1056,6 +1056,7 @@ namespace Ralvanex.Product.Fclock
 				g.DrawImageUnscaled(this.backFaceImage, new Point(0, 0));
 				g.DrawImageUnscaled(this.arrowImage, new Point(0, 0));
 				g.DrawImageUnscaled(this.digitImage, new Point(0, 0));
+				g.DrawImageUnscaled(this.frontFaceImage, new Point(0, 0));
 				// bitmapイメージの情報をレイヤードウィンドウに設定更新する
 				this.layerdWindow.SelectBitmap(this.offscreenBuffer, this.currentOpacity);
 				g.Dispose();
