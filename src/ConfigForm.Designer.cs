@@ -112,7 +112,7 @@ namespace Ralvanex.Product.Fclock
 			this.trackBarOpacity.Location = new System.Drawing.Point(90, 58);
 			this.trackBarOpacity.Maximum = 255;
 			this.trackBarOpacity.Name = "trackBarOpacity";
-			this.trackBarOpacity.Size = new System.Drawing.Size(198, 45);
+			this.trackBarOpacity.Size = new System.Drawing.Size(278, 45);
 			this.trackBarOpacity.TickFrequency = 16;
 			this.trackBarOpacity.ValueChanged += new System.EventHandler(this.trackBarOpacity_ValueChanged);
 			// 
@@ -127,13 +127,13 @@ namespace Ralvanex.Product.Fclock
 			// 
 			this.textBoxLaunchAppPath.Location = new System.Drawing.Point(12, 246);
 			this.textBoxLaunchAppPath.Name = "textBoxLaunchAppPath";
-			this.textBoxLaunchAppPath.Size = new System.Drawing.Size(276, 19);
+			this.textBoxLaunchAppPath.Size = new System.Drawing.Size(356, 19);
 			this.textBoxLaunchAppPath.TextChanged += new System.EventHandler(this.textBoxLaunchAppPath_TextChanged);
 			// 
 			// buttonOK
 			// 
 			this.buttonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
-			this.buttonOK.Location = new System.Drawing.Point(132, 280);
+			this.buttonOK.Location = new System.Drawing.Point(212, 280);
 			this.buttonOK.Name = "buttonOK";
 			this.buttonOK.Size = new System.Drawing.Size(75, 23);
 			this.buttonOK.Text = "OK";
@@ -141,7 +141,7 @@ namespace Ralvanex.Product.Fclock
 			// buttonCancel
 			// 
 			this.buttonCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.buttonCancel.Location = new System.Drawing.Point(213, 280);
+			this.buttonCancel.Location = new System.Drawing.Point(293, 280);
 			this.buttonCancel.Name = "buttonCancel";
 			this.buttonCancel.Size = new System.Drawing.Size(75, 23);
 			this.buttonCancel.Text = "キャンセル";
@@ -152,7 +152,7 @@ namespace Ralvanex.Product.Fclock
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.CancelButton = this.buttonCancel;
-			this.ClientSize = new System.Drawing.Size(300, 315);
+			this.ClientSize = new System.Drawing.Size(380, 315);
 			this.Controls.Add(this.checkBoxPositionLocked);
 			this.Controls.Add(this.checkBoxUseOpacity);
 			this.Controls.Add(this.checkBoxEventTransparent);

@@ -73,7 +73,8 @@ int32_t UpdateLayeredWindow(uintptr_t hwnd, DC *dst, POINT *dst_pos, SIZE *size,
 		uint32_t *row = (uint32_t *)((char *)data.Scan0 + (intptr_t)y * data.Stride);
 		for (int x = 0; x < size->cx; x++)
 		{
-			/* Each pixel's alpha is scaled by SourceConstantAlpha, then blended over black. */
+			/* Each pixel's alpha is scaled by SourceConstantAlpha, then blended over black; the
+			 * window's visual is taken to be 24-bit TrueColor (Xvfb's default). */
 			uint32_t a = (row[x] >> 24) * blend->SourceConstantAlpha / 255;
 			uint32_t r = ((row[x] >> 16) & 0xff) * a / 255, g = ((row[x] >> 8) & 0xff) * a / 255, b = (row[x] & 0xff) * a / 255;
 			XPutPixel(image, x, y, r << 16 | g << 8 | b);
