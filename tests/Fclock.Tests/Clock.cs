@@ -46,7 +46,8 @@ namespace Ralvanex.Product.Fclock.Tests
 				bool closed = false;
 				form.FormClosed += delegate { closed = true; };
 				// An exception in the clock's own event handlers fails the test.
-				Application.ThreadException += (o, e) => error = error ?? e.Exception;
+				System.Threading.ThreadExceptionEventHandler failed = (o, e) => error = error ?? e.Exception;
+				Application.ThreadException += failed;
 				form.Shown += delegate
 				{
 					form.BeginInvoke(new Action(() =>
@@ -58,6 +59,7 @@ namespace Ralvanex.Product.Fclock.Tests
 					}));
 				};
 				Application.Run(form);
+				Application.ThreadException -= failed;
 			});
 			thread.SetApartmentState(ApartmentState.STA);
 			thread.Start();
@@ -78,6 +80,11 @@ namespace Ralvanex.Product.Fclock.Tests
 		{
 			ToolStripMenuItem move = (ToolStripMenuItem)form.ContextMenuStrip.Items["ToolStripMenuItem_Move"];
 			return (ToolStripMenuItem)(form.ContextMenuStrip.Items[name] ?? move.DropDownItems[name]);
+		}
+
+		public static ClockInfo Settings(MainForm form)
+		{
+			return Field<ClockInfo>(form, "clockInfo");
 		}
 
 		public static T Field<T>(object target, string name)

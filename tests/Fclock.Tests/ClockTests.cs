@@ -12,11 +12,6 @@ namespace Ralvanex.Product.Fclock.Tests
 	/// </summary>
 	public class ClockTests
 	{
-		static ClockInfo Settings(MainForm form)
-		{
-			return Clock.Field<ClockInfo>(form, "clockInfo");
-		}
-
 		static void Drag(MainForm form, Point grab, Point to)
 		{
 			Clock.Raise(form, "OnMouseDown", Clock.Mouse(MouseButtons.Left, grab.X, grab.Y));
@@ -78,7 +73,7 @@ namespace Ralvanex.Product.Fclock.Tests
 				{
 					Clock.Item(form, items[i]).PerformClick();
 					Assert.Equal(corners[i], form.Location);
-					Assert.Equal(corners[i], Settings(form).Position);
+					Assert.Equal(corners[i], Clock.Settings(form).Position);
 				}
 			});
 			ClockInfo saved = new ClockInfo();
@@ -91,13 +86,13 @@ namespace Ralvanex.Product.Fclock.Tests
 		{
 			Clock.Run(form =>
 			{
-				Settings(form).Opacity = 200;
+				Clock.Settings(form).Opacity = 200;
 				Drag(form, new Point(30, 40), new Point(500, 300));
 				Assert.Equal(new Point(470, 260), form.Location);
 				Assert.Equal(127, form.CurrentOpacity);
 				Release(form);
 				Assert.Equal(255, form.CurrentOpacity);
-				Assert.Equal(new Point(470, 260), Settings(form).Position);
+				Assert.Equal(new Point(470, 260), Clock.Settings(form).Position);
 			});
 		}
 
@@ -108,13 +103,13 @@ namespace Ralvanex.Product.Fclock.Tests
 			{
 				ToolStripMenuItem lockItem = Clock.Item(form, "ToolStripMenuItem_LockPsition");
 				lockItem.PerformClick();
-				Assert.True(Settings(form).PositionLocked);
+				Assert.True(Clock.Settings(form).PositionLocked);
 				Point before = form.Location;
 				Drag(form, new Point(30, 40), new Point(before.X + 200, before.Y + 100));
 				Release(form);
 				Assert.Equal(before, form.Location);
 				lockItem.PerformClick();
-				Assert.False(Settings(form).PositionLocked);
+				Assert.False(Clock.Settings(form).PositionLocked);
 			});
 		}
 
@@ -129,7 +124,7 @@ namespace Ralvanex.Product.Fclock.Tests
 		{
 			Clock.Run(form =>
 			{
-				ClockInfo info = Settings(form);
+				ClockInfo info = Clock.Settings(form);
 				info.EventTransparent = true;
 				ToolStripMenuItem item = Clock.Item(form, "ToolStripMenuItem_SetOpacity");
 				item.PerformClick();
@@ -150,7 +145,7 @@ namespace Ralvanex.Product.Fclock.Tests
 			string program = Clock.Script(Path.Combine(Clock.Folder, "launch.sh"), "echo started > '" + started + "'");
 			Clock.Run(form =>
 			{
-				Settings(form).LaunchAppPath = program;
+				Clock.Settings(form).LaunchAppPath = program;
 				Clock.Raise(form, "OnMouseDoubleClick", Clock.Mouse(MouseButtons.Left, 40, 40));
 				Clock.WaitForFile(started);
 			});
@@ -162,7 +157,7 @@ namespace Ralvanex.Product.Fclock.Tests
 			string path = Path.Combine(Clock.Folder, "no-such-program");
 			Clock.Run(form =>
 			{
-				Settings(form).LaunchAppPath = path;
+				Clock.Settings(form).LaunchAppPath = path;
 				string message = null;
 				bool heldOff = false;
 				Clock.WhenShown<Form>(f => f.GetType().Name == "MessageBoxForm", box =>
@@ -206,7 +201,7 @@ namespace Ralvanex.Product.Fclock.Tests
 			Clock.Run(form =>
 			{
 				clock = form;
-				Settings(form).ShowDate = true;
+				Clock.Settings(form).ShowDate = true;
 				Clock.Item(form, "ToolStripMenuItem_Quit").PerformClick();
 			});
 			Assert.Null(Clock.Field<NotifyIcon>(clock, "notifyIcon1"));

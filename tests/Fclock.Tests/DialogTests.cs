@@ -10,11 +10,6 @@ namespace Ralvanex.Product.Fclock.Tests
 	/// </summary>
 	public class DialogTests
 	{
-		static ClockInfo Settings(MainForm form)
-		{
-			return Clock.Field<ClockInfo>(form, "clockInfo");
-		}
-
 		static CheckBox Check(Form dialog, string name)
 		{
 			return (CheckBox)dialog.Controls[name];
@@ -26,7 +21,7 @@ namespace Ralvanex.Product.Fclock.Tests
 			Clock.DeleteSettingsFile();
 			Clock.Run(form =>
 			{
-				ClockInfo info = Settings(form);
+				ClockInfo info = Clock.Settings(form);
 				bool shownAtOnce = false;
 				int opacityAtOnce = 0;
 				bool heldOff = false;
@@ -59,7 +54,7 @@ namespace Ralvanex.Product.Fclock.Tests
 			Clock.DeleteSettingsFile();
 			Clock.Run(form =>
 			{
-				ClockInfo info = Settings(form);
+				ClockInfo info = Clock.Settings(form);
 				ClockInfo before = new ClockInfo();
 				info.CopyTo(before);
 				bool lockedAtOnce = false;
