@@ -116,6 +116,12 @@ namespace Ralvanex.Product.Fclock
 			// end; this also covers re-initialisation from UpdateAppConfig.
 			this.timer1.Stop();
 
+			// 再初期化時は前回のbitmapを解放する
+			foreach (Bitmap old in new Bitmap[] {
+				this.offscreenBuffer, this.backFaceImage, this.shadowImage, this.arrowImage,
+				this.digitImage, this.frontFaceImage, this.privateImage })
+				if (old != null) old.Dispose();
+
 			// 描画位置
 			this.baseRect = new Rectangle(0, 0, 96, 96);
 			// ダブルバッファリング用bitmap
@@ -175,6 +181,7 @@ namespace Ralvanex.Product.Fclock
 			}
 			// グラフィクスパスに描画エリアを加える
 			visibleAreaPath.AddEllipse(visibleArea);
+			visibleAreaPath.Dispose();
 
 			// 表示位置、常時最前面表示を設定情報に合わせる
 			this.Left = clockInfo.Position.X;
@@ -341,6 +348,7 @@ namespace Ralvanex.Product.Fclock
 			ConfigForm config = new ConfigForm(this.clockInfo);
 			this.isShowenConfigForm = true;
 			config.ShowDialog(this);
+			config.Dispose();
 			this.isShowenConfigForm = false;
 		}
 
@@ -376,6 +384,7 @@ namespace Ralvanex.Product.Fclock
 			this.isShowenAboutForm = true;
 			AboutForm about = new AboutForm();
 			about.ShowDialog(this);
+			about.Dispose();
 			this.isShowenAboutForm = false;
 		}
 		
@@ -1116,6 +1125,10 @@ namespace Ralvanex.Product.Fclock
 			pgb1.SurroundColors = new Color[] { Color.FromArgb(0, Color.Black) };
 			pgb1.SetSigmaBellShape(0.3f, 1f);
 			g.FillEllipse(pgb1, sharowRect);
+
+			pgb1.Dispose();
+			p1.Dispose();
+			g.Dispose();
 		}
 
 		/// <summary>
