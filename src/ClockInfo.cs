@@ -242,12 +242,12 @@ namespace Ralvanex.Product.Fclock
                         showDate = (bool)showdate;
                     break;
                 case FclockElements.LaunchAppPath:
-                    object publisherPath = null;
-                    this.SetXmlElementValueToPropaty(xml, ref publisherPath, typeof(string));
+                    object launchPath = null;
+                    this.SetXmlElementValueToPropaty(xml, ref launchPath, typeof(string));
                     // An empty or missing launch path keeps the current value, so the default
                     // address stays in place.
-                    if (!string.IsNullOrEmpty(publisherPath as string))
-                        launchAppPath = (string)publisherPath;
+                    if (!string.IsNullOrEmpty(launchPath as string))
+                        launchAppPath = (string)launchPath;
                     break;
                 default:
                     break;
@@ -418,8 +418,7 @@ namespace Ralvanex.Product.Fclock
                 return false;
             if (cli.Opacity != this.Opacity)
                 return false;
-            Point pos = cli.Position;
-            if ((pos.X != this.Position.X) || (cli.Position.Y != this.Position.Y))
+            if ((cli.Position.X != this.Position.X) || (cli.Position.Y != this.Position.Y))
                 return false;
             if (cli.ShowDate != this.ShowDate)
                 return false;
