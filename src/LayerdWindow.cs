@@ -47,12 +47,12 @@ namespace Ralvanex.Product.Fclock
 				Win32.Point pointSource = new Win32.Point(0, 0);
 				Win32.Point topPos = new Win32.Point(form.Left, form.Top);
 				Win32.BLENDFUNCTION blend = new Win32.BLENDFUNCTION();
-				blend.BlendOp				= (byte)0;
-				blend.BlendFlags			= (byte)0;
+				blend.BlendOp				= 0;
+				blend.BlendFlags			= 0;
 				blend.SourceConstantAlpha	= opacity;
 				// An AlphaFormat of 1 makes the blend use the bitmap's own alpha;
 				// SourceConstantAlpha then scales every pixel, where 255 leaves it unchanged.
-				blend.AlphaFormat			= (byte)1;
+				blend.AlphaFormat			= 1;
 
 				Win32.UpdateLayeredWindow(
 					form.Handle, 
