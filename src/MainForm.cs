@@ -40,7 +40,7 @@ namespace Ralvanex.Product.Fclock
 		private Bitmap frontFaceImage = null;
 		private string lastTimeStr = null;
 		// ロゴ画像
-		private Bitmap privateImage = null;
+		private Bitmap logoImage = null;
 		// アプリケーションの設定情報
 		private ClockInfo clockInfo = null;
 		// レイヤードウィンドウ
@@ -119,7 +119,7 @@ namespace Ralvanex.Product.Fclock
 			// 再初期化時は前回のbitmapを解放する
 			foreach (Bitmap old in new Bitmap[] {
 				this.offscreenBuffer, this.backFaceImage, this.shadowImage, this.arrowImage,
-				this.digitImage, this.frontFaceImage, this.privateImage })
+				this.digitImage, this.frontFaceImage, this.logoImage })
 				if (old != null) old.Dispose();
 
 			// 描画位置
@@ -148,16 +148,16 @@ namespace Ralvanex.Product.Fclock
 				myStream = myAssembly.GetManifestResourceStream(
 					"Ralvanex.Product.Fclock.images.ralvanex_logo_small.png"
 				);
-				this.privateImage = new Bitmap(myStream);
+				this.logoImage = new Bitmap(myStream);
 			}
 			catch
 			{
-				this.privateImage = null;
+				this.logoImage = null;
 			}
 			finally
 			{
 				// If the resource is missing, the stream is null, the Bitmap constructor throws,
-				// privateImage stays null and the logo is skipped; the null Close is swallowed.
+				// logoImage stays null and the logo is skipped; the null Close is swallowed.
 				try { myStream.Close(); } catch { }
 			}
 
@@ -537,7 +537,7 @@ namespace Ralvanex.Product.Fclock
 		{
 			// An empty path falls back to a fixed web page, so a double-click always starts
 			// something.
-			string path = clockInfo.LaunchAppPath == string.Empty ? "http://www.ralvanex.example/" : clockInfo.LaunchAppPath;
+			string path = clockInfo.LaunchAppPath == string.Empty ? ClockInfo.DefaultLaunchAppPath : clockInfo.LaunchAppPath;
 			// Built from the path alone, ProcessStartInfo uses shell execute on .NET Framework, so
 			// documents and URLs open with their associated program.
 			ProcessStartInfo pStartInfo = new ProcessStartInfo(path);
@@ -643,17 +643,17 @@ namespace Ralvanex.Product.Fclock
 				Brush textBrush = new SolidBrush(Color.Gray);
 
 				// フォント（ノーマル）
-				float height1 = 10f;
+				float fontSizeNormal = 10f;
 				// フォント（スモール）
-				float height2 = 8f;
+				float fontSizeSmall = 8f;
 				Font digitFont = new System.Drawing.Font(
 					"MS Gothic",
-					height1,
+					fontSizeNormal,
 					FontStyle.Bold
 				);
 				Font digitFontSmall = new System.Drawing.Font(
 					"MS Gothic",
-					height2,
+					fontSizeSmall,
 					FontStyle.Bold
 				);
 
@@ -663,7 +663,7 @@ namespace Ralvanex.Product.Fclock
 				SizeF secStrSize = GetStringLength(g, "00", digitFontSmall);
 				// The gap between HH:mm and ss is 8 / 3 ≈ 2.67 px, and it is added to the width so
 				// the seconds are included in centring.
-				float decimalPointOffset = (height2 / 3);
+				float decimalPointOffset = (fontSizeSmall / 3);
 				timeStrSize.Width += secStrSize.Width + decimalPointOffset;  // 秒の文字列と区切りの分
 
 				PointF textPos = new PointF(
@@ -804,47 +804,47 @@ namespace Ralvanex.Product.Fclock
 				// Hour hand angle in degrees at 1/120° per second, so 12 hours (43200 s) make a
 				// full turn. For example, 3:00:00 gives 10800 / 120 = 90°. Hours 13–23 were folded
 				// to 1–11 above, and 12 gives 360°, which is the same as 0.
-				double rad = 1.0 / 120.0 * ((hour * 3600) + (minute * 60) + second);
+				double degree = 1.0 / 120.0 * ((hour * 3600) + (minute * 60) + second);
 				// Subtracting 90° moves zero from 3 o'clock, where cos/sin put it with y pointing
 				// down, to 12 o'clock, and dividing by 180/π turns degrees into radians. For
 				// example, 90° becomes 0 rad and points right.
-				double rad2 = (rad - 90) / (180 / System.Math.PI);
+				double rad = (degree - 90) / (180 / System.Math.PI);
 				// Integer division happens before the float conversion, so 96 / 2 gives a centre
 				// of 48.
 				float centerX = this.arrowImage.Width / 2;
 				float centerY = this.arrowImage.Height / 2;
-				float x1 = centerX + length * 0.3f * (float)System.Math.Cos(rad2);
-				float y1 = centerY + length * 0.3f * (float)System.Math.Sin(rad2);
-				float x2 = centerX - length * 0.05f * (float)System.Math.Cos(rad2);
-				float y2 = centerY - length * 0.05f * (float)System.Math.Sin(rad2);
-				Pen p = new Pen(Color.DarkBlue, 3.0f);
-				g.DrawLine(p, new PointF(centerX, centerY), new PointF(x1, y1));
-				g.DrawLine(p, new PointF(centerX, centerY), new PointF(x2, y2));
+				float x1 = centerX + length * 0.3f * (float)System.Math.Cos(rad);
+				float y1 = centerY + length * 0.3f * (float)System.Math.Sin(rad);
+				float x2 = centerX - length * 0.05f * (float)System.Math.Cos(rad);
+				float y2 = centerY - length * 0.05f * (float)System.Math.Sin(rad);
+				Pen hourPen = new Pen(Color.DarkBlue, 3.0f);
+				g.DrawLine(hourPen, new PointF(centerX, centerY), new PointF(x1, y1));
+				g.DrawLine(hourPen, new PointF(centerX, centerY), new PointF(x2, y2));
 
 				// 分針
-				rad = 0.1 * ((minute * 60) + second);
+				degree = 0.1 * ((minute * 60) + second);
 				// Minute hand at 0.1° per second, so 3600 s make 360°. For example, 15:00 past the
 				// hour gives 900 × 0.1 = 90°.
-				rad2 = (rad - 90) / (180 / System.Math.PI);
-				x1 = centerX + length * 0.4f * (float)System.Math.Cos(rad2);
-				y1 = centerY + length * 0.4f * (float)System.Math.Sin(rad2);
-				x2 = centerX - length * 0.05f * (float)System.Math.Cos(rad2);
-				y2 = centerY - length * 0.05f * (float)System.Math.Sin(rad2);
-				Pen p5 = new System.Drawing.Pen(Color.DarkBlue, 2.0f);
-				g.DrawLine(p5, new PointF(centerX, centerY), new PointF(x1, y1));
-				g.DrawLine(p5, new PointF(centerX, centerY), new PointF(x2, y2));
+				rad = (degree - 90) / (180 / System.Math.PI);
+				x1 = centerX + length * 0.4f * (float)System.Math.Cos(rad);
+				y1 = centerY + length * 0.4f * (float)System.Math.Sin(rad);
+				x2 = centerX - length * 0.05f * (float)System.Math.Cos(rad);
+				y2 = centerY - length * 0.05f * (float)System.Math.Sin(rad);
+				Pen minutePen = new System.Drawing.Pen(Color.DarkBlue, 2.0f);
+				g.DrawLine(minutePen, new PointF(centerX, centerY), new PointF(x1, y1));
+				g.DrawLine(minutePen, new PointF(centerX, centerY), new PointF(x2, y2));
 
 				// 秒針
-				rad2 = (6 * second - 90) / (180 / System.Math.PI);
+				rad = (6 * second - 90) / (180 / System.Math.PI);
 				// Second hand at 6° per second, set just above, which ticks in whole seconds with
 				// no sweep.
-				x1 = centerX + length * 0.35f * (float)System.Math.Cos(rad2);
-				y1 = centerY + length * 0.35f * (float)System.Math.Sin(rad2);
-				x2 = centerX - length * 0.1f * (float)System.Math.Cos(rad2);
-				y2 = centerY - length * 0.1f * (float)System.Math.Sin(rad2);
-				Pen p6 = new Pen(Color.Black, 1F);
-				g.DrawLine(p6, new PointF(centerX, centerY), new PointF(x1, y1));
-				g.DrawLine(p6, new PointF(centerX, centerY), new PointF(x2, y2));
+				x1 = centerX + length * 0.35f * (float)System.Math.Cos(rad);
+				y1 = centerY + length * 0.35f * (float)System.Math.Sin(rad);
+				x2 = centerX - length * 0.1f * (float)System.Math.Cos(rad);
+				y2 = centerY - length * 0.1f * (float)System.Math.Sin(rad);
+				Pen secondPen = new Pen(Color.Black, 1F);
+				g.DrawLine(secondPen, new PointF(centerX, centerY), new PointF(x1, y1));
+				g.DrawLine(secondPen, new PointF(centerX, centerY), new PointF(x2, y2));
 
 				// センター
 				Brush b = new SolidBrush(Color.Black);
@@ -858,9 +858,9 @@ namespace Ralvanex.Product.Fclock
 				);
 				g.FillEllipse(b, brushRect);
 
-				p6.Dispose();
-				p5.Dispose();
-				p.Dispose();
+				secondPen.Dispose();
+				minutePen.Dispose();
+				hourPen.Dispose();
 				b.Dispose();
 				g.Dispose();
 			}
@@ -970,17 +970,17 @@ namespace Ralvanex.Product.Fclock
 			}
 
 			// ロゴ
-			if (this.privateImage != null && this.clockInfo.ShowLogo)
+			if (this.logoImage != null && this.clockInfo.ShowLogo)
 			{
 				// 調整しやすいように幅基準で縮小する。
 				float width = bmpRect.Width * 0.4f;
 				// Height is scaled by the same factor as width to keep the logo's aspect ratio.
 				// The width is 0.4 × 96 = 38.4 px.
-				float height = privateImage.Height * (width / privateImage.Width);
+				float height = logoImage.Height * (width / logoImage.Width);
 				RectangleF logoRectF = new RectangleF(
 					(bmpRect.Width - width) / 2, bmpRect.Height * 0.2f, width, height
 				);
-				g.DrawImage(privateImage, logoRectF);
+				g.DrawImage(logoImage, logoRectF);
 			}
 
 			// 後始末
@@ -1115,16 +1115,16 @@ namespace Ralvanex.Product.Fclock
 			g.Clear(Color.Transparent);
 
 			// 薄いシャドー（光彩みたいな）
-			Rectangle sharowRect = new Rectangle(
+			Rectangle shadowRect = new Rectangle(
 				0, 0, (int)(this.baseRect.Width * 1.09), (int)(this.baseRect.Height * 1.09)
 			);
 			GraphicsPath p1 = new GraphicsPath();
-			p1.AddEllipse(sharowRect);
+			p1.AddEllipse(shadowRect);
 			PathGradientBrush pgb1 = new PathGradientBrush(p1);
 			pgb1.CenterColor = Color.FromArgb(255, Color.Black);
 			pgb1.SurroundColors = new Color[] { Color.FromArgb(0, Color.Black) };
 			pgb1.SetSigmaBellShape(0.3f, 1f);
-			g.FillEllipse(pgb1, sharowRect);
+			g.FillEllipse(pgb1, shadowRect);
 
 			pgb1.Dispose();
 			p1.Dispose();
