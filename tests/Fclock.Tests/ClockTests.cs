@@ -8,7 +8,7 @@ using Xunit;
 namespace Ralvanex.Product.Fclock.Tests
 {
 	/// <summary>
-	/// The clock's own jobs, through MainForm as Program starts it: start, menu items, mouse, tray and quit.
+	/// The clock's own features, through MainForm as Program starts it: start, menu items, mouse, tray and quit.
 	/// </summary>
 	public class ClockTests
 	{
